@@ -1,0 +1,34 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+
+public class Nadaljuj_igro : MonoBehaviour, IPointerClickHandler
+{
+    
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    private void LoadMyScene()
+    {
+
+    }
+
+    /// <summary>
+    /// Any click on this object's UI graphic loads the dialog_SM scene.
+    /// </summary>
+    public void OnPointerClick(PointerEventData eventData)
+    {
+        SceneManager.LoadScene("dialog_SM");
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+
+    }
+
+}
