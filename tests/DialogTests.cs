@@ -1,15 +1,10 @@
+using System.Linq;
 using TMPro;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
-// The engine stand-in is one shared world: the tests take turns in it.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class DialogTests
+public class DialogTests : SceneTest
 {
-    public DialogTests() => SceneManager.LoadScene("Test");
-
     static Dialog MakeDialog(params string[] sentences)
     {
         var speaker = new GameObject("Dialog");
@@ -44,9 +39,30 @@ public class DialogTests
         Engine.RunFrame(0.5f);
         Assert.Equal("Cd", dialog.textDisplay.text);
         Assert.True(dialog.continueButton.activeSelf);
-        Assert.Equal("Test", SceneManager.GetActiveScene().name);
+        Assert.Equal("Test", ActiveScene);
 
         dialog.NextSentence();
-        Assert.Equal("Animation", SceneManager.GetActiveScene().name);
+        Assert.Equal("Animation", ActiveScene);
+    }
+
+    [Fact]
+    public void SentenceZeroPlaysNoClipAndSentencesOneToNinePlayTheirOwn()
+    {
+        var dialog = MakeDialog("0", "1", "2", "3", "4", "5", "6", "7", "8", "9");
+        var clips = typeof(Dialog).GetFields().Where(f => f.FieldType == typeof(AudioClip)).ToList();
+        clips.ForEach(f => f.SetValue(dialog, new AudioClip { name = f.Name }));
+        var audio = dialog.GetComponent<AudioSource>();
+        Engine.RunFrame(0.5f);
+        Assert.False(audio.isPlaying);
+        Assert.Null(audio.clip);
+
+        for (var index = 1; index <= 9; index++)
+        {
+            dialog.NextSentence();
+            Assert.True(audio.isPlaying);
+            Assert.Equal("s" + index, audio.clip.name);
+            audio.Stop();
+            Engine.RunFrame(0.5f);
+        }
     }
 }
