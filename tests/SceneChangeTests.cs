@@ -97,32 +97,22 @@ public class SceneChangeTests : SceneTest
     [Fact]
     public void EachQuitEndsPlayAfterItsLogLine()
     {
-        var quitters = new (Type script, string method, string line)[]
-        {
-            (typeof(ExitGumb), "QuitGame", ""), (typeof(quit), "doquit", "Ugasnjena igra"), (typeof(quitigra), "doquit", "Igra je koncana"),
-        };
         var console = Console.Out;
         var log = new StringWriter();
-        string loggedAtQuit = null;
-        Action onQuit = () => loggedAtQuit = log.ToString();
+        Action onQuit = () => log.WriteLine("[quit]");
         Console.SetOut(log);
         Application.quitting += onQuit;
         try
         {
-            foreach (var (script, method, line) in quitters)
-            {
-                log.GetStringBuilder().Clear();
-                loggedAtQuit = null;
-                var button = new GameObject(script.Name);
-                button.AddComponent(script);
-                button.SendMessage(method);
-                Assert.Equal(line == "" ? "" : line + Environment.NewLine, loggedAtQuit);
-            }
+            foreach (var (script, method) in new[] { (typeof(ExitGumb), "QuitGame"), (typeof(quit), "doquit"), (typeof(quitigra), "doquit") })
+                new GameObject(script.Name).AddComponent(script).gameObject.SendMessage(method);
         }
         finally
         {
             Application.quitting -= onQuit;
             Console.SetOut(console);
         }
+        var nl = Environment.NewLine;
+        Assert.Equal($"[quit]{nl}Ugasnjena igra{nl}[quit]{nl}Igra je koncana{nl}[quit]{nl}", log.ToString());
     }
 }

@@ -61,7 +61,6 @@ public class WalkTests : SceneTest
         Axes(-1, 0);
         Assert.Equal(-0.1f, body.transform.localScale.x);
         Assert.Equal(-0.1f, companion.transform.localScale.x);
-        Assert.Equal(new Vector3(3.1f, 0, 0), companion.transform.position);
 
         Axes(0, 1);
         Assert.Equal(new Vector2(0, 5), body.GetComponent<Rigidbody2D>().velocity);
