@@ -36,6 +36,12 @@ public class WalkTests : SceneTest
         Engine.RunFrame(0.5f);
     }
 
+    static void AssertFacing(GameObject body, GameObject companion, float scaleX)
+    {
+        Assert.Equal(scaleX, body.transform.localScale.x);
+        Assert.Equal(scaleX, companion.transform.localScale.x);
+    }
+
     static void AssertFlags(GameObject body, GameObject companion, bool right, bool up, bool down)
     {
         bool[] expected = { right, up, down };
@@ -54,13 +60,11 @@ public class WalkTests : SceneTest
         Assert.Equal(new Vector2(5, 0), body.GetComponent<Rigidbody2D>().velocity);
         Assert.Equal(new Vector3(2.5f, 0, 0), body.transform.position);
         Assert.Equal(new Vector3(0.6f, 0, 0), companion.transform.position);
-        Assert.Equal(0.1f, body.transform.localScale.x);
-        Assert.Equal(0.1f, companion.transform.localScale.x);
+        AssertFacing(body, companion, 0.1f);
         AssertFlags(body, companion, true, false, false);
 
         Axes(-1, 0);
-        Assert.Equal(-0.1f, body.transform.localScale.x);
-        Assert.Equal(-0.1f, companion.transform.localScale.x);
+        AssertFacing(body, companion, -0.1f);
 
         Axes(0, 1);
         Assert.Equal(new Vector2(0, 5), body.GetComponent<Rigidbody2D>().velocity);
@@ -79,13 +83,11 @@ public class WalkTests : SceneTest
         Axes(1, 1);
         Assert.Equal(new Vector2(5, 0), body.GetComponent<Rigidbody2D>().velocity);
         Assert.Equal(new Vector3(-3, 0, 0), companion.transform.position);
-        Assert.Equal(0.5f, body.transform.localScale.x);
-        Assert.Equal(0.5f, companion.transform.localScale.x);
+        AssertFacing(body, companion, 0.5f);
         AssertFlags(body, companion, true, false, false);
 
         Axes(-1, 0);
-        Assert.Equal(-0.5f, body.transform.localScale.x);
-        Assert.Equal(-0.5f, companion.transform.localScale.x);
+        AssertFacing(body, companion, -0.5f);
         Axes(0, 0);
         AssertFlags(body, companion, false, false, false);
     }
