@@ -102,13 +102,13 @@ public class Manager : MonoBehaviour
         // Snap radius is 50 pixels; a drop 49 away snaps and a drop 50 away goes back.
         if (Vector3.Distance(laptop_d.transform.position, laptop_okvir.transform.position) < 50){ // < 50 je območje, da bo na svoj pravi okvir
             laptop_d.transform.position = laptop_okvir.transform.position;
-            // The flag is never reset, so dragging the item away again afterwards still counts as
-            // placed.
             laptop_dCorrect = true; // true ga ne bo premaknilo nazaj
         }
         else {
-            // A miss resets the item and plays the incorrect clip on the shared source.
+            // A miss resets the item, no longer counts it as placed and plays the incorrect clip on the
+            // shared source.
             laptop_d.transform.position = laptop_dInitialPos;
+            laptop_dCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -122,6 +122,7 @@ public class Manager : MonoBehaviour
         }
         else {
             modem_d.transform.position = modem_dInitialPos;
+            modem_dCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -135,6 +136,7 @@ public class Manager : MonoBehaviour
         }
         else {
             ruter_d.transform.position = ruter_dInitialPos;
+            ruter_dCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -148,6 +150,7 @@ public class Manager : MonoBehaviour
         }
         else {
             kabel_d.transform.position = kabel_dInitialPos;
+            kabel_dCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -161,6 +164,7 @@ public class Manager : MonoBehaviour
         }
         else {
             tiskalnik_d.transform.position = tiskalnik_dInitialPos;
+            tiskalnik_dCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -174,6 +178,7 @@ public class Manager : MonoBehaviour
         }
         else {
             UTP1_d.transform.position = UTP1_dInitialPos;
+            UTP1_dCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -187,6 +192,7 @@ public class Manager : MonoBehaviour
         }
         else {
             UTP2_d.transform.position = UTP2_dInitialPos;
+            UTP2_dCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -200,6 +206,7 @@ public class Manager : MonoBehaviour
         }
         else {
             UTP3_d.transform.position = UTP3_dInitialPos;
+            UTP3_dCorrect = false;
             source.clip = incorrect;
             source.Play();
         }

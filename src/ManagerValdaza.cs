@@ -64,12 +64,11 @@ public class ManagerValdaza : MonoBehaviour
         // Snap radius is 30 pixels; a drop 29 away snaps and a drop 30 away goes back.
         if (Vector3.Distance(Ipstevilka.transform.position, Ipstevilkapravi.transform.position) < 30){ // < 30 je območje, da bo na svoj pravi okvir
             Ipstevilka.transform.position = Ipstevilkapravi.transform.position;
-            // The flag is never reset, so moving the item away again afterwards still counts as
-            // placed.
             IpstevilkaCorrect = true; // true ga ne bo premaknilo nazaj
         }
         else {
             Ipstevilka.transform.position = IpstevilkaInitialPos;
+            IpstevilkaCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -83,6 +82,7 @@ public class ManagerValdaza : MonoBehaviour
         }
         else {
             geslo.transform.position = gesloInitialPos;
+            gesloCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -96,6 +96,7 @@ public class ManagerValdaza : MonoBehaviour
         }
         else {
             dns1.transform.position = dns1InitialPos;
+            dns1Correct = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -109,6 +110,7 @@ public class ManagerValdaza : MonoBehaviour
         }
         else {
             dns2.transform.position = dns2InitialPos;
+            dns2Correct = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -122,6 +124,7 @@ public class ManagerValdaza : MonoBehaviour
         }
         else {
             subnetmask.transform.position = subnetmaskInitialPos;
+            subnetmasCorrect = false;
             source.clip = incorrect;
             source.Play();
         }

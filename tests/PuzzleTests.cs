@@ -60,20 +60,23 @@ public class PuzzleTests : SceneTest
         SolveInTurn(MakePuzzle<ManagerValdaza>(), Settings, "", "pravi", 29, "DnevnasobaKonec");
 
     [Fact]
-    public void ADropOutsideTheReachGoesBackAndPlaysIncorrect()
+    public void ADropOutsideTheReachGoesBackPlaysIncorrectAndUnplacesTheItem()
     {
-        foreach (var (puzzle, item, itemField, frameField, reach) in new (MonoBehaviour, string, string, string, float)[]
+        foreach (var (puzzle, items, itemSuffix, frameSuffix, reach) in new (MonoBehaviour, string[], string, string, float)[]
         {
-            (MakePuzzle<Manager>(), "Modem", "modem_d", "modem_okvir", 50),
-            (MakePuzzle<ManagerValdaza>(), "DNS2", "dns2", "dns2pravi", 30),
+            (MakePuzzle<Manager>(), Devices, "_d", "_okvir", 50),
+            (MakePuzzle<ManagerValdaza>(), Settings, "", "pravi", 30),
         })
         {
-            var start = Part(puzzle, itemField).transform.position;
-            var part = DragAndDrop(puzzle, item, itemField, frameField, reach);
+            var start = Part(puzzle, items[0] + itemSuffix).transform.position;
+            foreach (var item in items) DragAndDrop(puzzle, item, item + itemSuffix, item + frameSuffix, 0);
+            var part = DragAndDrop(puzzle, items[0], items[0] + itemSuffix, items[0] + frameSuffix, reach);
             Assert.Equal(start, part.transform.position);
             var source = puzzle.GetComponent<AudioSource>();
             Assert.True(source.isPlaying);
             Assert.Equal("incorrect", source.clip.name);
+            Engine.RunFrame(0.1f);
+            Assert.Equal("Test", ActiveScene);
         }
     }
 }
