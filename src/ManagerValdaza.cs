@@ -30,7 +30,7 @@ public class ManagerValdaza : MonoBehaviour
     bool dns1Correct;
     bool IpstevilkaCorrect;
     bool dns2Correct;
-    bool subnetmasCorrect;
+    bool subnetmaskCorrect;
     bool gesloCorrect;
 
     /// <summary>
@@ -120,11 +120,11 @@ public class ManagerValdaza : MonoBehaviour
 
         if (Vector3.Distance(subnetmask.transform.position, subnetmaskpravi.transform.position) < 30){ // < 30 je območje, da bo na svoj pravi okvir
             subnetmask.transform.position = subnetmaskpravi.transform.position;
-            subnetmasCorrect = true; // true ga ne bo premaknilo nazaj
+            subnetmaskCorrect = true; // true ga ne bo premaknilo nazaj
         }
         else {
             subnetmask.transform.position = subnetmaskInitialPos;
-            subnetmasCorrect = false;
+            subnetmaskCorrect = false;
             source.clip = incorrect;
             source.Play();
         }
@@ -134,7 +134,7 @@ public class ManagerValdaza : MonoBehaviour
     /// </summary>
     void Update()
     {
-        if(gesloCorrect && IpstevilkaCorrect && dns1Correct && dns2Correct && subnetmasCorrect)
+        if(gesloCorrect && IpstevilkaCorrect && dns1Correct && dns2Correct && subnetmaskCorrect)
         {
             SceneManager.LoadScene("DnevnasobaKonec");
         }
