@@ -23,7 +23,7 @@ public class GesloSkripta : MonoBehaviour
     {
         // The sixth character of the object name must be a digit; for example "geslo3" gives 3,
         // which shows sprite index 2.
-        int indeks_slike= (int)gameObject.name[5]-48;
+        int indeks_slike= gameObject.name[5]-48;
         skripta.PrikaziSliko(indeks_slike-1);
     }
     
